@@ -1,0 +1,81 @@
+using System;
+using System.Collections;
+/// <summary>
+/// Toggles a door between two Y angles with E while the player stands in its trigger, easing the
+/// door toward whichever angle is current.
+/// </summary>
+[Serializable]
+public class DoorController : UnityEngine.MonoBehaviour
+{
+    public float smooth;
+    public float DoorOpenAngle;
+    public float DoorCloseAngle;
+    public bool open;
+    public bool enter;
+    public UnityEngine.AudioClip OpenDoor;
+    public bool CanSound;
+
+    public DoorController()
+    {
+        smooth = 2f;
+        DoorOpenAngle = 90f;
+        CanSound = true;
+    }
+
+    public virtual void Update()
+    {
+        bool flag = true;
+        if (open == flag)
+        {
+            UnityEngine.Quaternion quaternion = UnityEngine.Quaternion.Euler(0f, DoorOpenAngle, 0f);
+            // Each frame covers a deltaTime*smooth fraction of the remaining turn, so the door
+            // slows as it nears the target. At smooth 2 and 60 fps that is about 3.3% per frame.
+            base.transform.localRotation = UnityEngine.Quaternion.Slerp(base.transform.localRotation, quaternion, UnityEngine.Time.deltaTime * smooth);
+        }
+        if (!open)
+        {
+            UnityEngine.Quaternion quaternion2 = UnityEngine.Quaternion.Euler(0f, DoorCloseAngle, 0f);
+            base.transform.localRotation = UnityEngine.Quaternion.Slerp(base.transform.localRotation, quaternion2, UnityEngine.Time.deltaTime * smooth);
+        }
+        // CanSound also gates the toggle itself, so after a press the door ignores E for the three
+        // seconds Yielder waits.
+        if (enter == flag && CanSound == flag && UnityEngine.Input.GetKeyDown("e"))
+        {
+            open = !open;
+            base.audio.PlayOneShot(OpenDoor);
+            CanSound = false;
+            StartCoroutine("Yielder");
+        }
+    }
+
+    public virtual void OnTriggerEnter(UnityEngine.Collider other)
+    {
+        if (other.gameObject.tag == "Player")
+        {
+            enter = true;
+        }
+    }
+
+    public virtual void OnTriggerExit(UnityEngine.Collider other)
+    {
+        if (other.gameObject.tag == "Player")
+        {
+            enter = false;
+        }
+    }
+
+    public virtual void OnGUI()
+    {
+        if (enter)
+        {
+            // A 150-pixel label offset by 75 sits centred, 100 pixels above the bottom edge.
+            UnityEngine.GUI.Label(new UnityEngine.Rect((float)(UnityEngine.Screen.width / 2 - 75), (float)(UnityEngine.Screen.height - 100), 150f, 30f), "Press 'E' to toggle Door");
+        }
+    }
+
+    public virtual IEnumerator Yielder()
+    {
+        yield return new UnityEngine.WaitForSeconds(3f);
+        CanSound = true;
+    }
+}

@@ -1,0 +1,32 @@
+using UnityEngine;
+using System.Collections;
+
+public class EnemyAppear : MonoBehaviour 
+{
+public GameObject Enemy;
+public GameObject Me;
+public bool CanPlay;
+public GameObject NextTrig;
+public AudioClip Laugh;
+public GameObject Breathing;
+
+/// <summary>
+/// CanPlay is set true just before the check, so the check always passes.
+/// </summary>
+IEnumerator OnTriggerEnter()
+	{
+		var a = true;
+		CanPlay = true;
+		if(CanPlay == a)
+		{
+		CanPlay = false;
+		audio.PlayOneShot(Laugh);
+		Breathing.SetActive(true);
+		NextTrig.SetActive(true);
+		Enemy.SetActive(true);
+		// Waits 1.3 seconds so the laugh plays before Me is destroyed.
+		yield return new WaitForSeconds(1.3f);
+		Destroy(Me);
+		}
+	}
+}
