@@ -9,6 +9,16 @@ using Xunit;
 
 public abstract class SceneTest
 {
+    public static TheoryData<Type> Doors => new TheoryData<Type> { typeof(DoorController), typeof(ModifiedDoor) };
+
+    public static TheoryData<Type> Switches => new TheoryData<Type>
+    {
+        typeof(LightSequenceTrigger), typeof(UpstairsLight), typeof(FiveLightPanel), typeof(FiveLightSwitch),
+        typeof(TwoLightSwitch), typeof(LightsBedrooms), typeof(NoFunc)
+    };
+
+    protected const string AllLights = "Light1 Light2 Light3 Light4 Light5";
+
     int tenths;
 
     protected SceneTest()
@@ -52,10 +62,10 @@ public abstract class SceneTest
     }
 
     protected static bool Shown(Dictionary<string, UnityEngine.Object> wired, string names) =>
-        names.Split(' ').All(name => ((GameObject)wired[name]).activeSelf);
+        names.Split(' ', StringSplitOptions.RemoveEmptyEntries).All(name => ((GameObject)wired[name]).activeSelf);
 
     protected static bool Gone(Dictionary<string, UnityEngine.Object> wired, string names) =>
-        names.Split(' ').All(name => !((GameObject)wired[name]).activeSelf);
+        names.Split(' ', StringSplitOptions.RemoveEmptyEntries).All(name => !((GameObject)wired[name]).activeSelf);
 
     protected static string Played(Component script) => string.Join(" ", script.audio.played.Select(clip => clip.name));
 
