@@ -10,13 +10,17 @@ public GameObject NextTrig;
 public AudioClip Laugh;
 public GameObject Breathing;
 
+void Start()
+	{
+		CanPlay = true;
+	}
+
 /// <summary>
-/// CanPlay is set true just before the check, so the check always passes.
+/// CanPlay stops a second entry from laughing again during the 1.3 second wait.
 /// </summary>
 IEnumerator OnTriggerEnter()
 	{
 		var a = true;
-		CanPlay = true;
 		if(CanPlay == a)
 		{
 		CanPlay = false;

@@ -222,6 +222,7 @@ public class HouseTests : SceneTest
         Begin();
 
         appear.gameObject.SendMessage("OnTriggerEnter", player);
+        appear.gameObject.SendMessage("OnTriggerEnter", player);
         Assert.Equal("Laugh", Played(appear));
         Assert.True(Shown(a, "Breathing Enemy NextTrig"));
         sequence.gameObject.SendMessage("OnTriggerEnter", player);
