@@ -24,8 +24,7 @@ public class DoorController : UnityEngine.MonoBehaviour
 
     public virtual void Update()
     {
-        bool flag = true;
-        if (open == flag)
+        if (open)
         {
             UnityEngine.Quaternion quaternion = UnityEngine.Quaternion.Euler(0f, DoorOpenAngle, 0f);
             // Each frame covers a deltaTime*smooth fraction of the remaining turn, so the door
@@ -39,7 +38,7 @@ public class DoorController : UnityEngine.MonoBehaviour
         }
         // CanSound also gates the toggle itself, so after a press the door ignores E for the three
         // seconds Yielder waits.
-        if (enter == flag && CanSound == flag && UnityEngine.Input.GetKeyDown("e"))
+        if (enter && CanSound && UnityEngine.Input.GetKeyDown("e"))
         {
             open = !open;
             base.audio.PlayOneShot(OpenDoor);

@@ -20,8 +20,7 @@ void Start()
 /// </summary>
 IEnumerator OnTriggerEnter()
 	{
-		var a = true;
-		if(CanPlay == a)
+		if(CanPlay)
 		{
 		CanPlay = false;
 		audio.PlayOneShot(Laugh);

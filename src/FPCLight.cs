@@ -32,12 +32,11 @@ public class FPCLIGHT : UnityEngine.MonoBehaviour
 
     public virtual void Update()
     {
-        bool flag = true;
         Batteryper.text = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("Battery = ", BatteryAmount), "%");
         if (UnityEngine.Input.GetKeyDown("f"))
         {
             base.audio.PlayOneShot(Sound);
-            if (base.light.enabled == flag)
+            if (base.light.enabled)
             {
                 base.light.enabled = false;
             }
@@ -46,7 +45,7 @@ public class FPCLIGHT : UnityEngine.MonoBehaviour
                 base.light.enabled = true;
             }
         }
-        if (base.light.enabled == flag)
+        if (base.light.enabled)
         {
             RedAmount = 1;
         }

@@ -47,10 +47,9 @@ public class FiveLightPanel : UnityEngine.MonoBehaviour
 
     public virtual void Update()
     {
-        bool flag = true;
         // Only Light1Sequence is tested because all five change together. The else-if stops one
         // press from undoing itself in the same frame.
-        if (Ready == flag && !Light1Sequence && UnityEngine.Input.GetKeyDown("e"))
+        if (Ready && !Light1Sequence && UnityEngine.Input.GetKeyDown("e"))
         {
             Light1.SetActive(true);
             Light2.SetActive(true);
@@ -64,7 +63,7 @@ public class FiveLightPanel : UnityEngine.MonoBehaviour
             Light5Sequence = true;
             base.audio.PlayOneShot(ClickSound);
         }
-        else if (Ready == flag && UnityEngine.Input.GetKeyDown("e"))
+        else if (Ready && UnityEngine.Input.GetKeyDown("e"))
         {
             Light1.SetActive(false);
             Light2.SetActive(false);

@@ -48,10 +48,9 @@ public class FiveLightSwitch : UnityEngine.MonoBehaviour
 
     public virtual void Update()
     {
-        bool flag = true;
         // Light1Sequence stands for the group, since all five flags always change together. The
         // else-if keeps one key press from switching on and straight back off in a single frame.
-        if (Ready == flag && !Light1Sequence && UnityEngine.Input.GetKeyDown("e"))
+        if (Ready && !Light1Sequence && UnityEngine.Input.GetKeyDown("e"))
         {
             Light1.SetActive(true);
             Light2.SetActive(true);
@@ -65,7 +64,7 @@ public class FiveLightSwitch : UnityEngine.MonoBehaviour
             Light5Sequence = true;
             base.audio.PlayOneShot(ClickSound);
         }
-        else if (Ready == flag && UnityEngine.Input.GetKeyDown("e"))
+        else if (Ready && UnityEngine.Input.GetKeyDown("e"))
         {
             Light1.SetActive(false);
             Light2.SetActive(false);

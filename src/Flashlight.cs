@@ -29,9 +29,8 @@ public class Flashlight : UnityEngine.MonoBehaviour
 
     public virtual void Update()
     {
-        bool flag = true;
         // Pickup activates the light object and removes the visible model.
-        if (CanPick == flag && UnityEngine.Input.GetKeyDown("e"))
+        if (CanPick && UnityEngine.Input.GetKeyDown("e"))
         {
             FlashLightLight.SetActive(true);
             UnityEngine.Object.Destroy(Model);

@@ -13,8 +13,7 @@ public class LightF : UnityEngine.MonoBehaviour
     /// </summary>
     public virtual void FixedUpdate()
     {
-        float value = UnityEngine.Random.value;
-        if (value <= 0.7f)
+        if (UnityEngine.Random.value <= 0.7f)
         {
             FlashingLight.enabled = true;
         }

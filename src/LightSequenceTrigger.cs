@@ -36,12 +36,10 @@ public class LightSequenceTrigger : MonoBehaviour {
 	}
 	
 	public void Update () {
-		var TrueTest = true;
-
 		// Only Light1Sequence picks the branch: false turns all four lights on, true falls to the
 		// else-if and turns them off. GetKeyDown is true only on the press frame, so each press
 		// toggles once.
-		if (Ready == TrueTest && Light1Sequence == false && Input.GetKeyDown("e") ) {
+		if (Ready && Light1Sequence == false && Input.GetKeyDown("e") ) {
 			Light1.SetActive(true);
 			Light2.SetActive(true);
 			Light3.SetActive(true);
@@ -52,7 +50,7 @@ public class LightSequenceTrigger : MonoBehaviour {
 			Light4Sequence = true;
 			audio.PlayOneShot (ClickSound);
 		}
-		else if (Ready == TrueTest && Input.GetKeyDown("e") ) {
+		else if (Ready && Input.GetKeyDown("e") ) {
 			Light1.SetActive(false);
 			Light2.SetActive(false);
 			Light3.SetActive(false);

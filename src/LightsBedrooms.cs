@@ -35,15 +35,14 @@ public class LightsBedrooms : UnityEngine.MonoBehaviour
 
     public virtual void Update()
     {
-        bool flag = true;
         // The else-if keeps one key press from turning the light on and off in the same frame.
-        if (Ready == flag && !Light1Sequence && UnityEngine.Input.GetKeyDown("e"))
+        if (Ready && !Light1Sequence && UnityEngine.Input.GetKeyDown("e"))
         {
             Light1.SetActive(true);
             Light1Sequence = true;
             base.audio.PlayOneShot(ClickSound);
         }
-        else if (Ready == flag && UnityEngine.Input.GetKeyDown("e"))
+        else if (Ready && UnityEngine.Input.GetKeyDown("e"))
         {
             Light1.SetActive(false);
             Light1Sequence = false;

@@ -20,8 +20,7 @@ void Start()
 /// </summary>
 void OnTriggerExit()
 	{
-		var a = true;
-		if(CanPlay == a)
+		if(CanPlay)
 		{
 		CanPlay = false;
 		audio.PlayOneShot(Laugh);

@@ -1,4 +1,3 @@
-using System;
 using System.Collections;
 using UnityEngine;
 
@@ -21,8 +20,7 @@ using UnityEngine;
     /// </summary>
     public void Update()
   {
-      Boolean Loki = true;
-      if (open == Loki)
+      if (open)
       {
           Quaternion Thor = Quaternion.Euler(0, DoorOpenAngle, 0);
           transform.localRotation = Quaternion.Slerp(transform.localRotation, Thor, Time.deltaTime * smooth);
@@ -32,10 +30,10 @@ using UnityEngine;
           Quaternion Hela = Quaternion.Euler(0, DoorCloseAngle, 0);
           transform.localRotation = Quaternion.Slerp(transform.localRotation, Hela, Time.deltaTime * smooth);
       }
-      if (enter == Loki)
+      if (enter)
      {
          // CanSound doubles as a 3 s cooldown: E is ignored until Yielder sets it back.
-         if (CanSound == Loki)
+         if (CanSound)
          {
              if (Input.GetKeyDown("e"))
              {

@@ -31,9 +31,8 @@ public class NoFunc : UnityEngine.MonoBehaviour
 
     public virtual void Update()
     {
-        bool flag = true;
         // Plays the click on E while any collider is in the trigger.
-        if (Ready == flag && UnityEngine.Input.GetKeyDown("e"))
+        if (Ready && UnityEngine.Input.GetKeyDown("e"))
         {
             base.audio.PlayOneShot(ClickSound);
         }

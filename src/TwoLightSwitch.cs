@@ -38,9 +38,8 @@ public class TwoLightSwitch : UnityEngine.MonoBehaviour
 
     public virtual void Update()
     {
-        bool flag = true;
         // The else-if matters: separate ifs would switch on and off within the same key press.
-        if (Ready == flag && !Light1Sequence && UnityEngine.Input.GetKeyDown("e"))
+        if (Ready && !Light1Sequence && UnityEngine.Input.GetKeyDown("e"))
         {
             Light1.SetActive(true);
             Light2.SetActive(true);
@@ -48,7 +47,7 @@ public class TwoLightSwitch : UnityEngine.MonoBehaviour
             Light2Sequence = true;
             base.audio.PlayOneShot(ClickSound);
         }
-        else if (Ready == flag && UnityEngine.Input.GetKeyDown("e"))
+        else if (Ready && UnityEngine.Input.GetKeyDown("e"))
         {
             Light1.SetActive(false);
             Light2.SetActive(false);

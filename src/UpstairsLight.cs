@@ -46,9 +46,8 @@ public class UpstairsLight : MonoBehaviour
 
     public void Update()
     {
-        Boolean carlisle = true;
         //UPSTAIRS LIGHT SECTION
-        if (Ready == carlisle)
+        if (Ready)
         {
             // Only Light1Sequence decides the toggle direction; the other three flags are always
             // set to match it.
