@@ -26,15 +26,15 @@ public class DoorController : UnityEngine.MonoBehaviour
     {
         if (open)
         {
-            UnityEngine.Quaternion quaternion = UnityEngine.Quaternion.Euler(0f, DoorOpenAngle, 0f);
+            UnityEngine.Quaternion openRotation = UnityEngine.Quaternion.Euler(0f, DoorOpenAngle, 0f);
             // Each frame covers a deltaTime*smooth fraction of the remaining turn, so the door
             // slows as it nears the target. At smooth 2 and 60 fps that is about 3.3% per frame.
-            base.transform.localRotation = UnityEngine.Quaternion.Slerp(base.transform.localRotation, quaternion, UnityEngine.Time.deltaTime * smooth);
+            base.transform.localRotation = UnityEngine.Quaternion.Slerp(base.transform.localRotation, openRotation, UnityEngine.Time.deltaTime * smooth);
         }
         if (!open)
         {
-            UnityEngine.Quaternion quaternion2 = UnityEngine.Quaternion.Euler(0f, DoorCloseAngle, 0f);
-            base.transform.localRotation = UnityEngine.Quaternion.Slerp(base.transform.localRotation, quaternion2, UnityEngine.Time.deltaTime * smooth);
+            UnityEngine.Quaternion closeRotation = UnityEngine.Quaternion.Euler(0f, DoorCloseAngle, 0f);
+            base.transform.localRotation = UnityEngine.Quaternion.Slerp(base.transform.localRotation, closeRotation, UnityEngine.Time.deltaTime * smooth);
         }
         // CanSound also gates the toggle itself, so after a press the door ignores E for the three
         // seconds Yielder waits.

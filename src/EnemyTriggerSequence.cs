@@ -25,13 +25,13 @@ public class EnemyTriggerSequence : MonoBehaviour
         // Only currently active objects are found; all those tagged Respawn are hidden, then
         // Finish below.
         gos = GameObject.FindGameObjectsWithTag("Respawn");
-        for (int i = 0, go = gos.Length; i < go; i++)
+        for (int i = 0, count = gos.Length; i < count; i++)
             gos[i].SetActive(false);
 
         GameObject[] gos1 = null;
 
         gos1 = GameObject.FindGameObjectsWithTag("Finish");
-        for (int i = 0, go = gos1.Length; i < go; i++)
+        for (int i = 0, count = gos1.Length; i < count; i++)
             gos1[i].SetActive(false);
 
         yield return new WaitForSeconds(2);

@@ -22,13 +22,13 @@ using UnityEngine;
   {
       if (open)
       {
-          Quaternion Thor = Quaternion.Euler(0, DoorOpenAngle, 0);
-          transform.localRotation = Quaternion.Slerp(transform.localRotation, Thor, Time.deltaTime * smooth);
+          Quaternion openRotation = Quaternion.Euler(0, DoorOpenAngle, 0);
+          transform.localRotation = Quaternion.Slerp(transform.localRotation, openRotation, Time.deltaTime * smooth);
       }
       if (!open)
       {
-          Quaternion Hela = Quaternion.Euler(0, DoorCloseAngle, 0);
-          transform.localRotation = Quaternion.Slerp(transform.localRotation, Hela, Time.deltaTime * smooth);
+          Quaternion closeRotation = Quaternion.Euler(0, DoorCloseAngle, 0);
+          transform.localRotation = Quaternion.Slerp(transform.localRotation, closeRotation, Time.deltaTime * smooth);
       }
       if (enter)
      {
