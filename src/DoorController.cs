@@ -68,7 +68,7 @@ public class DoorController : UnityEngine.MonoBehaviour
         if (enter)
         {
             // A 150-pixel label offset by 75 sits centred, 100 pixels above the bottom edge.
-            UnityEngine.GUI.Label(new UnityEngine.Rect((float)(UnityEngine.Screen.width / 2 - 75), (float)(UnityEngine.Screen.height - 100), 150f, 30f), "Press 'E' to toggle Door");
+            UnityEngine.GUI.Label(new UnityEngine.Rect(UnityEngine.Screen.width / 2 - 75, UnityEngine.Screen.height - 100, 150f, 30f), "Press 'E' to toggle Door");
         }
     }
 

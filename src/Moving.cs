@@ -23,7 +23,7 @@ public class Moving : UnityEngine.MonoBehaviour
         base.transform.LookAt(Player);
         // After LookAt it walks along its own forward axis. It closes in until within MinDist,
         // five units by default.
-        if (UnityEngine.Vector3.Distance(base.transform.position, Player.position) >= (float)MinDist)
+        if (UnityEngine.Vector3.Distance(base.transform.position, Player.position) >= MinDist)
         {
             base.transform.position += base.transform.forward * MoveSpeed * UnityEngine.Time.deltaTime;
         }

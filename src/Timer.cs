@@ -11,9 +11,9 @@ public class Timer : UnityEngine.MonoBehaviour
 
     public virtual void Update()
     {
-        TimerText.text = Boo.Lang.Runtime.RuntimeServices.op_Addition((object)myTimer, " Sec survived");
+        TimerText.text = Boo.Lang.Runtime.RuntimeServices.op_Addition(myTimer, " Sec survived");
         // Counts up only from zero or above. A negative start keeps it frozen.
-        if ((double)myTimer >= 0.0)
+        if (myTimer >= 0)
         {
             myTimer += UnityEngine.Time.deltaTime;
         }
